@@ -90,12 +90,12 @@ namespace Obsalin
                 Session.Cfg.PhoneFormat = PhoneFormat.Text;
                 Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
                 s = 2;
-                if(IntervalListMin.Text == "") IntervalListMin.Text = "2000";
-                if(IntervalListMax.Text == "") IntervalListMax.Text = "5000";
-                if(IntervalNextPageMin.Text == "") IntervalNextPageMin.Text = "2000";
-                if(IntervalNextPageMax.Text == "") IntervalNextPageMax.Text = "5000";
-                if(IntervalDetailMin.Text == "") IntervalDetailMin.Text = "2000";
-                if(IntervalDetailMax.Text == "") IntervalDetailMax.Text = "5000";
+                if(!int.TryParse(IntervalListMin.Text, out _)) IntervalListMin.Text = "1";
+                if(!int.TryParse(IntervalListMax.Text, out _)) IntervalListMax.Text = "5";
+                if(!int.TryParse(IntervalNextPageMin.Text, out _)) IntervalNextPageMin.Text = "1";
+                if(!int.TryParse(IntervalNextPageMax.Text, out _)) IntervalNextPageMax.Text = "5";
+                if(!int.TryParse(IntervalDetailMin.Text, out _)) IntervalDetailMin.Text = "1";
+                if(!int.TryParse(IntervalDetailMax.Text, out _)) IntervalDetailMax.Text = "5";
                 if(StringHelper.Right(FilterUrls.Text, 1) == ",") FilterUrls.Text = StringHelper.Left(FilterUrls.Text, FilterUrls.Text.Length - 1);
                 s = 3;
                 Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -37,41 +36,22 @@ namespace Obsalin.Tests
         }
 
         [Fact]
-        public void OkSavesEveryBoxWithDefaultsForEmptyIntervals()
+        public void OkSavesEveryBoxWithDefaultsForEmptyOrNonNumberIntervals()
         {
-            var s = Session(); s.LastUpdate = DateTime.MinValue;
+            var s = Session(new AppSettings { IntervalNextPageMin = 30, IntervalDetailMax = 30 }); s.LastUpdate = DateTime.MinValue;
             using(var f = Open(s))
             {
                 foreach(var n in Intervals) Ctl<TextBox>(f, n).Text = "";
                 Ctl<TextBox>(f, "IntervalListMin").Text = "7";
+                Ctl<TextBox>(f, "IntervalNextPageMin").Text = "x";
                 Ctl<TextBox>(f, "FilterUrls").Text = "a.com,,";
                 Ctl<CheckBox>(f, "IsSaveOnlyHasPhone").Checked = true;
                 Ctl<Button>(f, "btnOK").PerformClick();
                 var c = s.Cfg;
-                Assert.Equal(new[] { 7, 5000, 2000, 5000, 2000, 5000 }, new[] { c.IntervalListMin, c.IntervalListMax, c.IntervalNextPageMin, c.IntervalNextPageMax, c.IntervalDetailMin, c.IntervalDetailMax });
+                Assert.Equal(new[] { 7, 5, 1, 5, 1, 5 }, new[] { c.IntervalListMin, c.IntervalListMax, c.IntervalNextPageMin, c.IntervalNextPageMax, c.IntervalDetailMin, c.IntervalDetailMax });
                 Assert.Equal("a.com,", c.FilterUrls);
                 Assert.True(c.IsSaveOnlyHasPhone);
                 Assert.NotEqual(DateTime.MinValue, s.LastUpdate);
-            }
-        }
-
-        [Fact]
-        public void OkWithANonNumberSavesUpToItAndLogs()
-        {
-            var s = Session(); var log = new StringWriter(); var console = Console.Out;
-            using(var f = Open(s))
-            {
-                Ctl<TextBox>(f, "IntervalListMax").Text = "9";
-                Ctl<TextBox>(f, "IntervalNextPageMin").Text = "x";
-                Ctl<TextBox>(f, "IntervalDetailMax").Text = "8";
-                Ctl<TextBox>(f, "FilterUrls").Text = "a.com";
-                Console.SetOut(log);
-                try { Ctl<Button>(f, "btnOK").PerformClick(); } finally { Console.SetOut(console); }
-                Assert.Equal(9, s.Cfg.IntervalListMax);
-                Assert.Equal(5, s.Cfg.IntervalDetailMax);
-                Assert.Equal("", s.Cfg.FilterUrls);
-                Assert.Contains("btnOK_Click", log.ToString());
-                Assert.Contains("s:3", log.ToString());
             }
         }
 
