@@ -36,7 +36,7 @@ namespace Obsalin
 
             Tab1.SetBounds(0, 0, 460, 410); Tab1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             ClientSize = new Size(460, 448); Controls.Add(Tab1);
-            Load += FrmInstagramSetting_Load; btnOK.Click += btnOK_Click; BtnReset.Click += BtnReset_Click;
+            Load += FrmMiracasaEsSetting_Load; btnOK.Click += btnOK_Click; BtnReset.Click += BtnReset_Click;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged; FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;
         }

@@ -64,7 +64,7 @@ namespace Obsalin
             if(SdhInit) SetFilterPhoneInitial();
         }
 
-        private void FrmInstagramSetting_Load(object sender, EventArgs e)
+        private void FrmMiracasaEsSetting_Load(object sender, EventArgs e)
         {
             SetCfg(Session.Cfg);
             SdhInit = true;
@@ -155,7 +155,7 @@ namespace Obsalin
                     }
                 }
             }
-            catch(Exception ex) { App.Debug($"FrmInstagramSetting.SetFilterPhoneInitial() - Exception; ex:{ex.Message}", "Debug"); }
+            catch(Exception ex) { App.Debug($"FrmMiracasaEsSetting.SetFilterPhoneInitial() - Exception; ex:{ex.Message}", "Debug"); }
             FilterPhoneInitialInfo.Text = $"{s}  :  {BaseConfig<CT>.Current.PhoneInitial}";
         }
 
