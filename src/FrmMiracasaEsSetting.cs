@@ -2,7 +2,6 @@ using Sunny.UI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace Obsalin
@@ -73,7 +72,7 @@ namespace Obsalin
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            AppSettings cfg = new AppSettings(); SetCfg(cfg);
+            SetCfg(new AppSettings());
         }
 
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
@@ -141,7 +140,6 @@ namespace Obsalin
             string s = "";
             try
             {
-                s = "";
                 FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace("|", "");
                 Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
                 if(!String.IsNullOrEmpty(PhoneFormat.Text) && !String.IsNullOrEmpty(FilterPhoneInitial.Text))
@@ -149,9 +147,9 @@ namespace Obsalin
                     var phone = StringHelper.GetBetween(PhoneFormat.Text, "<phone>", "</phone>");
                     if(!String.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        List<string> l = new List<string>(); var l1 = FilterPhoneInitial.Text.Split(new[] { "<phone_next>" }, StringSplitOptions.None);
-                        foreach(string l2 in l1) l.Add(phone + l2 + ") ");
-                        s = String.Join("  :  ", l);
+                        List<string> infos = new List<string>(); var initials = FilterPhoneInitial.Text.Split(new[] { "<phone_next>" }, StringSplitOptions.None);
+                        foreach(string initial in initials) infos.Add(phone + initial + ") ");
+                        s = String.Join("  :  ", infos);
                     }
                 }
             }
